@@ -13,8 +13,7 @@ public class LevelButtonsCreator_BM : MonoBehaviour
     }
     public void RefreshTiles()
     {
-        string key = SelectWorld_BM.selectedWorld == 1 ? PlayerPrefManager.levels_Wa_Unlocked : PlayerPrefManager.levels_Wb_Unlocked;
-        int unlocked = PlayerPrefManager.getIntVal(key, 1);
+        int unlocked = PlayerPrefManager.getIntVal(SelectWorld_BM.selectedWorld == 1 ? PlayerPrefManager.levels_Wa_Unlocked : PlayerPrefManager.levels_Wb_Unlocked, 1);
         for (int i = 0; i < lvlButtons.Length; i++)
             lvlButtons[i].isLock = i < unlocked ? 0 : 1;
     }

@@ -1,6 +1,4 @@
-using UnityEngine;
-
-public class SelectWorld_BM : MonoBehaviour
+public class SelectWorld_BM
 {
     public static int selectedWorld = 1;
 }

@@ -1,7 +1,6 @@
-// Stand-in for the Daily Rewards package: LevelSelection_BikeMaster only imports its namespace.
-namespace DailyRewards
+// Stand-in for the Daily Rewards package: only its namespace is imported.
+namespace DailyRewards;
+
+class Placeholder
 {
-    class Placeholder
-    {
-    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the iTween animation package, served by no registry: with no frames here, a tween ends at once.
+// Stand-in for the iTween package, served by no registry: with no frames here, a tween ends at once.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -12,16 +12,7 @@ public class iTween
             hash[args[i]] = args[i + 1];
         return hash;
     }
-    public static void ScaleTo(GameObject target, Hashtable args)
-    {
-        target.transform.localScale = (Vector3)args["scale"];
-    }
-    public static void MoveFrom(GameObject target, Hashtable args)
-    {
-        Debug.Log(target.name + " moves in from y " + args["y"]);
-    }
-    public static void FadeFrom(GameObject target, Hashtable args)
-    {
-        Debug.Log(target.name + " fades in from alpha " + args["a"]);
-    }
+    public static void ScaleTo(GameObject target, Hashtable args) => target.transform.localScale = (Vector3)args["scale"];
+    public static void MoveFrom(GameObject target, Hashtable args) => Debug.Log(target.name + " from y " + args["y"]);
+    public static void FadeFrom(GameObject target, Hashtable args) => Debug.Log(target.name + " from alpha " + args["a"]);
 }

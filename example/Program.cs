@@ -1,0 +1,24 @@
+using UnityEngine;
+
+PlayerPrefs.SetInt(StoreManager.KeysAccheivedInLevel[1], 3);
+Scene scene = new Scene();
+LevelSelection_BikeMaster screen = scene.screen;
+scene.Frame();
+screen.Open();
+screen.OpenUpgrade();
+scene.focus.position = scene.buttons[1].transform.position;
+scene.Frame();
+screen.OpenUpgrade();
+screen.StoreLevlsunlock();
+screen.unlockalllevels();
+scene.Frame();
+screen.OpenMenu();
+screen.OpenWorldSelection();
+screen.Close();
+scene.Cross(scene.opponentBody);
+scene.Cross(scene.bikeBody);
+scene.finish.isEditor = Tutorialhelp.HelpMode = true;
+screen.MyBike.SetActive(false);
+scene.Cross(scene.bikeBody);
+Tutorialhelp.HelpMode = false;
+scene.Cross(scene.bikeBody);
