@@ -1,12 +1,13 @@
 using UnityEngine;
 
 PlayerPrefs.SetInt(StoreManager.KeysAccheivedInLevel[1], 3);
+PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wa_Unlocked, 2);
 Scene scene = new Scene();
 LevelSelection_BikeMaster screen = scene.screen;
 scene.Frame();
 screen.Open();
 screen.OpenUpgrade();
-scene.focus.position = scene.buttons[1].transform.position;
+scene.focus.position = scene.buttons[2].transform.position;
 scene.Frame();
 screen.OpenUpgrade();
 screen.StoreLevlsunlock();
@@ -18,7 +19,6 @@ screen.Close();
 scene.Cross(scene.opponentBody);
 scene.Cross(scene.bikeBody);
 scene.finish.isEditor = Tutorialhelp.HelpMode = true;
-screen.MyBike.SetActive(false);
 scene.Cross(scene.bikeBody);
 Tutorialhelp.HelpMode = false;
 scene.Cross(scene.bikeBody);

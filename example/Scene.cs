@@ -64,7 +64,7 @@ public class Scene
         bikeBody = Add<Collider2D>("BikeCollisionBody");
         opponentBody = Add<Collider2D>("BikeCollisionBody");
         opponentBody.gameObject.tag = "Opponent";
-        Add<BikeUpgrade>("Bike upgrade").Bike = screen.MyBike;
+        Add<BikeUpgrade>("Bike upgrade").Bike = Make("Editor bike", false);
         Add<Tutorialhelp>("Tutorial").helps = Make("Help", 3, false);
         screen.gameObject.SendMessage("OnEnable");
         foreach (GameObject obj in all)

@@ -39,9 +39,8 @@ public class JobTests
     {
         scene.finish.isEditor = true;
         Tutorialhelp.HelpMode = helpMode;
-        screen.MyBike.SetActive(false);
         scene.Cross(scene.bikeBody);
-        Assert.Equal(state, Shown(screen.MyBike, Tutorialhelp.Obj.helps[1]) + LevelEditorController.isLevelCompleted);
+        Assert.Equal(state, Shown(BikeUpgrade.Instance.Bike, Tutorialhelp.Obj.helps[1]) + LevelEditorController.isLevelCompleted);
     }
 
     [Fact]
