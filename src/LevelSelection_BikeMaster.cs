@@ -134,9 +134,10 @@ public class LevelSelection_BikeMaster : MonoBehaviour
     }
     public void OpenUpgrade()
     {
+        // SelectedLevel is 0 until a button is centred; upgrades open only for an unlocked level.
+        if (SelectedLevel < 1)
+            return;
         print("SelectedLevel " + SelectedLevel + " stats " + levelButtonsCreatorRef.lvlButtons[SelectedLevel - 1].isLock);
-        // SelectedLevel is 1-based, so it must be at least 1 here or the index is out of range;
-        // upgrades open only for an unlocked level.
         if (levelButtonsCreatorRef.lvlButtons[SelectedLevel - 1].isLock == 0)
         {
             Close();

@@ -126,6 +126,7 @@ public class JobTests
     [Theory]
     [InlineData(1, "01")]
     [InlineData(2, "10")]
+    [InlineData(0, "10")]
     public void Upgrades(int level, string shown)
     {
         screen.Open();
